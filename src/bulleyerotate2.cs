@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns -2 degrees about Z per frame, opposite to bulleyerotete.
+/// </summary>
+public class bulleyerotate2 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		transform.Rotate (0, 0, -2);
+	}
+}
