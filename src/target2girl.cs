@@ -59,7 +59,7 @@ public class target2girl : MonoBehaviour {
 		
 		scoreText.text = "-8";
 		score = -8;
-		_Manager.BullEyeScore -= score;
+		_Manager.BullEyeScore = _Manager.BullEyeScore + score;
 		StartCoroutine("dowait");
 
 		// Stops further collider hits during the 1.2 s before destruction.
