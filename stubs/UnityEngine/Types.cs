@@ -59,7 +59,7 @@ namespace UnityEngine
 		public static Color red { get { return new Color (1, 0, 0, 1); } }
 	}
 
-	public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32 }
+	public enum KeyCode { None = 0, Escape = 27 }
 
 	public class Sprite : Object
 	{
@@ -134,7 +134,6 @@ namespace UnityEngine
 	{
 		public static float timeScale { get; set; } = 1;
 		public static float deltaTime { get; internal set; }
-		public static float time { get { return (float)Engine.clock; } }
 	}
 
 	public static class Mathf
