@@ -120,13 +120,19 @@ public static partial class Game
 			Console.WriteLine (gun == null ? "No gun drawn" : "Click: no bullets left");
 		} else {
 			gun.bulletsLeft--;
-			GameObject hit = Engine.Objects.FirstOrDefault (o => o.name == name && o.activeInHierarchy && Shootable (o));
+			GameObject hit = Engine.Objects.FirstOrDefault (o => o.name == name && Shootable (o));
 			if (hit)
 				hit.SendMessage ("ApplyDamage", 100f);
 			else
 				Console.WriteLine ("Missed");
 		}
 		Step ();
+	}
+
+	// The names of the objects that can be shot now.
+	public static string[] Targets ()
+	{
+		return Engine.Objects.Where (Shootable).Select (o => o.name).ToArray ();
 	}
 
 	static bool Shootable (GameObject o)
@@ -145,7 +151,7 @@ public static partial class Game
 		switched.RemoveAll (o => !o);
 		Console.WriteLine ("on: " + string.Join (" ", switched.Where (On).Select (Label)));
 		Console.WriteLine ("off: " + string.Join (" ", switched.Where (o => !On (o)).Select (Label)));
-		Console.WriteLine ("targets: " + string.Join (" ", Engine.Objects.Where (Shootable).Select (o => o.name)));
+		Console.WriteLine ("targets: " + string.Join (" ", Targets ()));
 		AudioSource music = Object.FindObjectOfType<AudioSource> ();
 		if (music)
 			Console.WriteLine ("volume: " + AudioListener.volume + ", music " + (music.isPlaying ? "playing" : "paused"));

@@ -6,11 +6,6 @@ using Xunit;
 // The rules the jobs rest on, where a fault would hide.
 public class RuleTests : GameTest
 {
-	static string[] Shootable ()
-	{
-		return Engine.Objects.Where (o => o.GetComponent<Collider> () is Collider c && c.enabled).Select (o => o.name).ToArray ();
-	}
-
 	[Fact]
 	public void EmptyGunEndsTheGameWhileTimeRemains ()
 	{
@@ -58,12 +53,12 @@ public class RuleTests : GameTest
 		foreach (int level in new[] { 9, 13 }) {
 			Play (level);
 			Do ("wait 0.2");
-			string[] up = Shootable ();
+			string[] up = Game.Targets ();
 			Assert.Single (up);
 			Do ("shoot " + up[0]);
-			Assert.Empty (Shootable ());
+			Assert.Empty (Game.Targets ());
 			Do ("wait 1.3");
-			Assert.Single (Shootable ());
+			Assert.Single (Game.Targets ());
 			Do ("press GameManager.MainMenu");
 		}
 	}
