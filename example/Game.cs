@@ -73,13 +73,16 @@ public static partial class Game
 		}
 	}
 
-	// One frame; when it loads a scene, one more, so the new scene's scripts have started.
+	// One frame; when it loads a scene, two more: the scene's scripts start in the first, and the
+	// objects they make (a level's targets) in the second.
 	static void Step ()
 	{
 		int loads = Engine.scenesLoaded;
 		Engine.Frame (FrameLength);
-		if (Engine.scenesLoaded != loads)
+		if (Engine.scenesLoaded != loads) {
 			Engine.Frame (FrameLength);
+			Engine.Frame (FrameLength);
+		}
 	}
 
 	// What a UI button's OnClick does: calls a public method of the active script of that class.
