@@ -632,7 +632,7 @@ public class GameManager : MonoBehaviour
             }
         }
 
-        else if (totalTime > 3 && MenuManager.LevelNo == 111 || MenuManager.LevelNo == 222)
+        else if (totalTime > 3 && (MenuManager.LevelNo == 111 || MenuManager.LevelNo == 222))
         {
             foreach (var currentgun in Guns)
             {
@@ -647,7 +647,7 @@ public class GameManager : MonoBehaviour
         else if (totalTime > 3 && BullEyeScore >= totalScore && MenuManager.LevelNo != 111 && MenuManager.LevelNo != 222)
         {
             // Started every frame while the score goal is met, so the unlock keys below are
-            // written repeatedly until the level-complete panel halts the game; writing them again
+            // written repeatedly, even after OnLevelComplete freezes the game; writing them again
             // leaves them at 1.
             StartCoroutine("OnLevelComplete");
 
@@ -962,6 +962,9 @@ public class GameManager : MonoBehaviour
             InputContling.gameObject.SetActive(false);
             PauseButton.SetActive(false);
             StartCoroutine("ScoreRoutine");
+            // Freezes the game on the complete panel, as OnGameOver does, so the completions that
+            // Update goes on starting wait unfinished; the rating prompt below may run it again.
+            Time.timeScale = 0;
         }
         else if (MenuManager.LevelNo == 15)
         {

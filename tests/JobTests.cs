@@ -176,6 +176,7 @@ public class JobTests : GameTest
 		Assert.Equal ("Your Score: 40", Manager.ComplShowScor.text);
 		Assert.Equal ("Score: 40", Manager.ComplShowTotalScore.text);
 		Assert.False (Manager.RatesUs.activeSelf);
+		Assert.Equal (0, Time.timeScale);
 		Do ("press GameManager.MainMenu");
 		Assert.True (Script<MenuManager> ().Unlocked[1].activeSelf);
 	}
