@@ -24,8 +24,8 @@ public class target2girl : MonoBehaviour {
 	{
 		myTransform = transform;
 		scoreText = GameObject.Find ("AddScore").GetComponent<Text>();
-		_ScorerManager = (ScoreManager) FindObjectOfType(typeof(ScoreManager));
-		_Manager = (GameManager) FindObjectOfType(typeof(GameManager));
+		_ScorerManager = FindObjectOfType<ScoreManager>();
+		_Manager = FindObjectOfType<GameManager>();
 	}
 	
 	
