@@ -427,7 +427,7 @@ public class GameManager : MonoBehaviour
             }
 
             Instantiate(bottlerotate, BottleSpawnpoints[1].transform.position, BottleSpawnpoints[1].transform.rotation);
-            Instantiate(bulleyerotate, BottleSpawnpoints[9].transform.position, BottleSpawnpoints[09].transform.rotation);
+            Instantiate(bulleyerotate, BottleSpawnpoints[9].transform.position, BottleSpawnpoints[9].transform.rotation);
             Instantiate(bulleyerotate, BottleSpawnpoints[3].transform.position, BottleSpawnpoints[3].transform.rotation);
             totalTime = 130;
             totalScore = 224;
@@ -458,8 +458,7 @@ public class GameManager : MonoBehaviour
             {
                 // Level 1 shows how many Target objects remain, counted by a scene search on each
                 // frame.
-                Target[] BottleTargetSpawn = GameObject.FindObjectsOfType<Target>();
-                totalTargets = BottleTargetSpawn.Length;
+                totalTargets = GameObject.FindObjectsOfType<Target>().Length;
                 totalTargetText.text = "" + totalTargets;
                 BullEyeScoreText.text = "" + BullEyeScore + "/" + totalScore + "";
             }
@@ -469,7 +468,6 @@ public class GameManager : MonoBehaviour
         {
             if (BullEyeScore < totalScore)
             {
-                Bulleye BottleTargetSpawn = GameObject.FindObjectOfType<Bulleye>();
                 BullEyeScoreText.text = "" + BullEyeScore + "/" + totalScore + "";
             }
         }
@@ -478,8 +476,7 @@ public class GameManager : MonoBehaviour
         {
             if (BullEyeScore < totalScore)
             {
-                Bottle[] BottleTargetSpawn = GameObject.FindObjectsOfType<Bottle>();
-                totalTargets = BottleTargetSpawn.Length;
+                totalTargets = GameObject.FindObjectsOfType<Bottle>().Length;
                 totalTargetText.text = "" + totalTargets;
                 BullEyeScoreText.text = "" + BullEyeScore + "/" + totalScore + "";
             }
