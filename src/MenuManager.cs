@@ -28,7 +28,7 @@ public class MenuManager : MonoBehaviour {
 	void Start () {
 		print(PlayerPrefs.GetInt ("Level").ToString());
 
-	  if (UnityEngine. Advertisements.Advertisement.isSupported) {
+	  if (Advertisement.isSupported) {
 			Advertisement.Initialize ("YOUR_UNITY_ADS_GAME_ID", false);
 		
 		} else {
