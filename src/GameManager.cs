@@ -1002,17 +1002,15 @@ public class GameManager : MonoBehaviour
         if (GameOver.gameObject.activeInHierarchy)
         {
             GameoverShowScor.text = "Your Score: " + BullEyeScore.ToString();
-            // Shows ScoreManager.score after "Total Earning" and ScoreManager.dollar after
-            // "Score", exactly as those fields are assigned here.
-            GameoverShowEarning.text = "Total Earning: $" + ScoreManager.score.ToString();
-            GameoverShowTotalScore.text = "Score: " + ScoreManager.dollar.ToString();
+            GameoverShowEarning.text = "Total Earning: $" + ScoreManager.earning.ToString();
+            GameoverShowTotalScore.text = "Score: " + ScoreManager.score.ToString();
         }
 
         else if (LevelComplet.activeInHierarchy)
         {
             ComplShowScor.text = "Your Score: " + BullEyeScore.ToString();
-            ComplShowEarning.text = "Total Earning: $" + ScoreManager.score.ToString();
-            ComplShowTotalScore.text = "Score: " + ScoreManager.dollar.ToString();
+            ComplShowEarning.text = "Total Earning: $" + ScoreManager.earning.ToString();
+            ComplShowTotalScore.text = "Score: " + ScoreManager.score.ToString();
         }
     }
 

@@ -370,7 +370,7 @@ public class MenuManager : MonoBehaviour {
 	}
 	/// <summary>
 	/// Only ShowResult.Finished pays out. Skipped and Failed fall through with no reward. For
-	/// example, a score of 250 becomes 350 and shows as "$ 350".
+	/// example, an earning of 250 becomes 350 and shows as "$ 350".
 	/// </summary>
 	void AdCallbackhanler(ShowResult result)
 	{
@@ -381,9 +381,9 @@ public class MenuManager : MonoBehaviour {
 			{
 				
 				Debug.Log ("Ad Finished. Rewarding player...");
-				ScoreManager.score+=100;
+				ScoreManager.earning+=100;
 			PlayerPrefs.Save ();
-			R_EarningText.text = "$ " + ScoreManager.score;
+			R_EarningText.text = "$ " + ScoreManager.earning;
 			}
 
 			break;

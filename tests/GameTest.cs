@@ -15,7 +15,7 @@ public abstract class GameTest
 		PlayerPrefs.DeleteAll ();
 		MenuManager.LevelNo = 0;
 		GameManager.NextLevel = false;
-		ScoreManager.score = ScoreManager.dollar = 0;
+		ScoreManager.earning = ScoreManager.score = 0;
 		GunManager.GunNo = 0;
 		AudioListener.volume = 1;
 		Game.Start ();

@@ -146,10 +146,10 @@ public class JobTests : GameTest
 		Do ("shoot Target1");
 		Assert.Equal ("+8", GameObject.Find ("AddScore").GetComponent<Text> ().text);
 		Assert.Equal (8, Manager.BullEyeScore);
-		Assert.Equal (0, ScoreManager.score);
+		Assert.Equal (0, ScoreManager.earning);
 		Do ("wait 1.1");
+		Assert.Equal (8, ScoreManager.earning);
 		Assert.Equal (8, ScoreManager.score);
-		Assert.Equal (8, ScoreManager.dollar);
 		Do ("wait 0.2");
 		Assert.Null (GameObject.Find ("Target1"));
 	}
@@ -211,10 +211,10 @@ public class JobTests : GameTest
 	[Fact]
 	public void AdsShowAndAFinishedRewardedAdPays100 ()
 	{
-		ScoreManager.score = 250;
+		ScoreManager.earning = 250;
 		Do ("press MenuManager.FreeCash rewardedVideo");
 		MenuManager menu = Script<MenuManager> ();
-		Assert.Equal (350, ScoreManager.score);
+		Assert.Equal (350, ScoreManager.earning);
 		Assert.True (menu.Rewarded.activeSelf);
 		Assert.Equal ("$ 350", menu.R_EarningText.text);
 		Assert.Contains ("AdMob interstitial shown", Printed ("press MenuManager.ShowAds"));
