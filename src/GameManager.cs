@@ -309,7 +309,7 @@ public class GameManager : MonoBehaviour
 
             player.transform.position = s2.transform.position;
 
-            // Level 9 shrinks the array to the first ten spawn points; LevelFourTarget only reads
+            // Level 9 shrinks the array to the first ten spawn points; AloneTargetSpawn only reads
             // indices 2 to 4, which stay inside this range.
             BottleSpawnpoints = new GameObject[10];
             for (int i = 0; i < BottleSpawnpoints.Length; i++)
@@ -326,7 +326,7 @@ public class GameManager : MonoBehaviour
             totalTime = 90;
             totalScore = 150;
 
-            LevelFourTarget();
+            AloneTargetSpawn();
 
         }
 
@@ -518,7 +518,7 @@ public class GameManager : MonoBehaviour
 
         else if (MenuManager.LevelNo == 13)
         {
-            // Same respawn rule as level 9, using LevelFiveTarget and stopping once the score goal
+            // Same respawn rule as level 9, using NewTargetSpawn and stopping once the score goal
             // is reached.
             if (BullEyeScore < totalScore && targetSpawned == 0)
             {
@@ -527,7 +527,7 @@ public class GameManager : MonoBehaviour
 
                 if (timer < counter)
                 {
-                    LevelFiveTarget();
+                    NewTargetSpawn();
                     counter = 0;
 
                 }
@@ -562,7 +562,7 @@ public class GameManager : MonoBehaviour
 
                 if (timer < counter)
                 {
-                    LevelFourTarget();
+                    AloneTargetSpawn();
                     counter = 0;
 
                 }
@@ -753,7 +753,7 @@ public class GameManager : MonoBehaviour
         Instantiate(TargetPack[0], targetSpawnVector, targetSpawnQuaternion);
     }
 
-    void LevelFourTarget()
+    void AloneTargetSpawn()
     {
         // Random.Range with ints excludes the upper bound: spawn index 2..4 and target prefab 0 or
         // 1, so AloneTarget[2] is never picked here.
@@ -767,7 +767,7 @@ public class GameManager : MonoBehaviour
 
     }
 
-    void LevelFiveTarget()
+    void NewTargetSpawn()
     {
         // Integer range 13..16, upper bound excluded; these indices need the full twenty-entry
         // array, which level 13 keeps.
