@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// One test for each job in JOBS.md, in its order.
+// One test for each thing the game offers a player.
 public class JobTests : GameTest
 {
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The rules the jobs rest on, where a fault would hide.
+// The rules the game rests on, where a fault would hide.
 public class RuleTests : GameTest
 {
 	[Fact]
