@@ -5,7 +5,7 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 // One test for each thing the game offers a player.
-public class JobTests : GameTest
+public class FeatureTests : GameTest
 {
 	[Fact]
 	public void MenuOpensEscapeAsksAndYesQuits ()
