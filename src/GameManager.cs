@@ -960,7 +960,8 @@ public class GameManager : MonoBehaviour
             PauseButton.SetActive(false);
             StartCoroutine("ScoreRoutine");
             // Freezes the game on the complete panel, as OnGameOver does, so the completions that
-            // Update goes on starting wait unfinished; the rating prompt below may run it again.
+            // Update goes on starting wait unfinished; the rating prompt below may set time
+            // running again while it shows.
             Time.timeScale = 0;
         }
         else if (MenuManager.LevelNo == 15)
